@@ -1,0 +1,7 @@
+using UnityEngine;
+
+/// <summary>
+/// The puzzle scene's background, kept from one puzzle to the next.
+/// </summary>
+public class BackgroundControl : PersistentSingleton<BackgroundControl> {
+}
