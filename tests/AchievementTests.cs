@@ -6,7 +6,10 @@ using Xunit;
 public class AchievementTests : Fresh {
 
 	public AchievementTests() {
-		string folder = Path.Combine (Path.GetTempPath (), Path.GetRandomFileName ());
+		string folder = Path.Combine (Path.GetTempPath (), "achievement-tests");
+		if (Directory.Exists (folder)) {
+			Directory.Delete (folder, true);
+		}
 		Directory.CreateDirectory (folder);
 		Directory.SetCurrentDirectory (folder);
 	}
