@@ -93,7 +93,7 @@ public static class Program {
 	/// <summary>
 	/// The game state, the HUD's triggers, the win effect, the background and the scene loaded.
 	/// </summary>
-	public static string PuzzleState() {
+	static string PuzzleState() {
 		GraphicsSystemControl graphics = GraphicsSystemControl.control;
 		return "game state " + GameManager.control.gameState
 			+ ", HUD triggers [" + string.Join (", ", graphics.uiManager.hudAnimator.triggersSet) + "]"
