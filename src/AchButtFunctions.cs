@@ -22,9 +22,7 @@ public class AchButtFunctions : MonoBehaviour {
 
 		// Reads the first InputField found under this object; on a wrong code the panel stays
 		// open.
-		bool key = PlayerData.control.achievementData.CheckSocialKey(gameObject.GetComponentInChildren<InputField>().text);
-
-		if (key) {
+		if (PlayerData.control.achievementData.CheckSocialKey(gameObject.GetComponentInChildren<InputField>().text)) {
 			transform.GetChild (3).gameObject.SetActive (false);
 			// Only the social-key entry is redrawn, since that is the only achievement this code
 			// can change.

@@ -116,8 +116,7 @@ public class AchievementMenu : MonoBehaviour {
 				img_index = 10;
 			}
 
-			AchievementObject achObj = new AchievementObject (achObject, i, achievementImages [img_index]);
-			achObjects.Add (achObj);
+			achObjects.Add (new AchievementObject (achObject, i, achievementImages [img_index]));
 			PlayerData.control.achievementData.achievements [i].MarkSeen ();
 		}
 
