@@ -16,16 +16,16 @@ public class AchievementMenu : MonoBehaviour {
 		private Text description;
 		private int achIndex;
 
-		public AchievementObject(GameObject o, int aI, Sprite s) {
+		public AchievementObject(GameObject achObject, int index, Sprite sprite) {
 
-			image = o.transform.GetChild (0).gameObject.GetComponent<Image>();
-			title = o.transform.GetChild (1).gameObject.GetComponent<Text>();
-			description = o.transform.GetChild (2).gameObject.GetComponent<Text>();
-			button = o.GetComponent<Button>();
-			achIndex = aI;
-			o.transform.GetChild (3).gameObject.SetActive (false);
+			image = achObject.transform.GetChild (0).gameObject.GetComponent<Image>();
+			title = achObject.transform.GetChild (1).gameObject.GetComponent<Text>();
+			description = achObject.transform.GetChild (2).gameObject.GetComponent<Text>();
+			button = achObject.GetComponent<Button>();
+			achIndex = index;
+			achObject.transform.GetChild (3).gameObject.SetActive (false);
 
-			image.overrideSprite = s;
+			image.overrideSprite = sprite;
 
 			Update ();
 		}

@@ -28,12 +28,12 @@ public class PlayerData : PersistentSingleton<PlayerData> {
 			public bool complete;
 			public bool seen;
 
-			public Achievement(KEY k, string t, string d, int i, int g) {
-				key = k;
-				title = t;
-				description = d;
-				imageIndex = i;
-				goal = g;
+			public Achievement(KEY key, string title, string description, int imageIndex, int goal) {
+				this.key = key;
+				this.title = title;
+				this.description = description;
+				this.imageIndex = imageIndex;
+				this.goal = goal;
 			}
 
 			/// <summary>
