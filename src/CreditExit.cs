@@ -1,12 +1,12 @@
 using UnityEngine;
 
 /// <summary>
-/// Returns to scene 0 after the credits exit animation finishes.
+/// Returns to the main menu after the credits exit animation finishes.
 /// </summary>
 public class CreditExit : StateMachineBehaviour {
 
     public override void OnStateExit(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
     {
-        Application.LoadLevel(0);
+        Application.LoadLevel((int)GameManager.SCENE_INDEXES.MAIN_MENU);
     }
 }
